@@ -1,0 +1,6 @@
+namespace Dalravik.Infrastructure
+{
+    public class UnitOfWork : IUnitOfWork
+    {
+    }
+}
