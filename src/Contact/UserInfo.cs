@@ -10,6 +10,13 @@ namespace Dalravik.Model.Contact
     /// </summary>
     public class UserInfo : EntityBase, IAggregateRoot
     {
+        public UserInfo() : this(null)
+        { }
+
+        public UserInfo(object key) : base(key)
+        {
+        }
+
         protected override void Validate()
         {
             throw new NotImplementedException();
