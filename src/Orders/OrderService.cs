@@ -16,8 +16,7 @@ namespace Dalravik.Model.Orders
         private static IUnitOfWork unitOfWork;
 
         /// <summary>
-        /// Runs once, before the first member is used. Both repositories get the same unit of work,
-        /// so they share one unit of work.
+        /// Runs once, before the first member is used. Both repositories get the same unit of work.
         /// </summary>
         static OrderService()
         {
